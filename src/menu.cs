@@ -74,7 +74,7 @@ public class menu : MonoBehaviour
 			main.cntCorazon = 500;
 			main.cntMina = 500;
 			main.cntBuble = 100;
-			main.cntSeed = 200;
+			main.cntSeed = 400;
 			// Stops the meteor and puts it back at its left start, the same spot meteorito.Start
 			// uses.
 			meteorito.a = false;
