@@ -48,6 +48,9 @@ public class bala : UnityEngine.MonoBehaviour {
                 ((UnityEngine.SpriteRenderer)(object)objetoBala.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = new UnityEngine.Color(d, e, f, 1f);
                 UnityEngine.GameObject.Find("sound_lansar").audio.Play();
             }
+        } else if (UnityEngine.Input.GetMouseButtonUp(0)) {
+            // A release after the round has ended still ends the hold.
+            fMousePres = false;
         }
     }
     public virtual void Main() {
