@@ -77,7 +77,7 @@ public class menu : MonoBehaviour
 			main.cntSeed = 400;
 			// Stops the meteor and puts it back at its left start, the same spot meteorito.Start
 			// uses.
-			meteorito.a = false;
+			meteorito.activo = false;
 			meteorito.ladoDer = false;
 			Quaternion estelaRot = GameObject.Find("estela").transform.rotation;
 			estelaRot.z = 0;

@@ -10,7 +10,7 @@ public class meteorito : MonoBehaviour
 {
 	public Camera mainCam;
 	[NonSerialized]
-	public static bool a;
+	public static bool activo;
 	[NonSerialized]
 	public static bool ladoDer;
 	void Start ()
@@ -25,7 +25,7 @@ public class meteorito : MonoBehaviour
 	}
 	void Update ()
 	{
-		if (meteorito.a)
+		if (meteorito.activo)
 		{
 			if (meteorito.ladoDer)
 			{
@@ -54,7 +54,7 @@ public class meteorito : MonoBehaviour
 					meteoroPos.y = 0;
 					GameObject.Find("meteoro").transform.localPosition = meteoroPos;
 					meteorito.ladoDer = false;
-					meteorito.a = false;
+					meteorito.activo = false;
 				}
 			}
 			else
@@ -82,7 +82,7 @@ public class meteorito : MonoBehaviour
 					meteoroPos.y = 0;
 					GameObject.Find("meteoro").transform.localPosition = meteoroPos;
 					meteorito.ladoDer = true;
-					meteorito.a = false;
+					meteorito.activo = false;
 				}
 			}
 			// Runs on every moving frame, so the meteor drifts down 0.005 per frame during a pass.

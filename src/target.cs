@@ -79,7 +79,7 @@ public class target : MonoBehaviour
 			// Every 30 hits launches the meteor; a pass already running just carries on.
 			if (target.cntM == 30)
 			{
-				meteorito.a = true;
+				meteorito.activo = true;
 				target.cntM = 0;
 			}
 			// Each hit restarts the open-eyes countdown, so eyes stay open during steady hitting.

@@ -33,7 +33,7 @@ public class GameTests
 		target.cntM = 0;
 		target.cntO = 60;
 		target.ojosAbiertos = false;
-		meteorito.a = false;
+		meteorito.activo = false;
 		meteorito.ladoDer = false;
 		nubes.volver = true;
 		Program.BuildScene();
@@ -216,10 +216,10 @@ public class GameTests
 		Assert.Equal(50, Get<ParticleSystem>("chispas").emitted);
 		for (int hit = 11; hit <= 30; hit++)
 		{
-			Assert.False(meteorito.a);
+			Assert.False(meteorito.activo);
 			Touch(Find("target"), shot);
 		}
-		Assert.True(meteorito.a);
+		Assert.True(meteorito.activo);
 		Assert.False(Find("sound_pared").audio.isPlaying);
 		Touch(Find("target"), Find("leftWall"));
 		Assert.True(Find("sound_pared").audio.isPlaying);
@@ -322,18 +322,18 @@ public class GameTests
 		Engine.Frame();
 		Transform meteor = Find("meteorito").transform;
 		Vector3 start = meteor.position;
-		meteorito.a = true;
+		meteorito.activo = true;
 		Engine.Frame();
 		Near(start.x + 0.01f, meteor.position.x);
 		Near(start.y - 0.005f, meteor.position.y);
 		// The right edge is at 3, so a pass parks once past 7.
 		meteor.position = new Vector3(6.985f, 0, 0);
 		Engine.Frame();
-		Assert.True(meteorito.a);
+		Assert.True(meteorito.activo);
 		Engine.Frame();
-		Assert.False(meteorito.a);
+		Assert.False(meteorito.activo);
 		Assert.True(meteorito.ladoDer);
-		meteorito.a = true;
+		meteorito.activo = true;
 		Engine.Frame();
 		Near(6.995f, meteor.position.x);
 
