@@ -15,8 +15,7 @@ public class bala : UnityEngine.MonoBehaviour {
     public virtual void Start() {
     }
     public virtual void Update() {
-        bool y = true;
-        if (main.partidaActiva == y) {
+        if (main.partidaActiva) {
             // fMousePres keeps a held button from overwriting posA until the matching release
             // clears it.
             if (UnityEngine.Input.GetMouseButtonDown(0) && !fMousePres) {

@@ -47,7 +47,6 @@ public class main : UnityEngine.MonoBehaviour {
         ((UnityEngine.TextMesh)(object)UnityEngine.GameObject.Find("hs_span").GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Best Score:", highScoreTemp.ToString());
     }
     public virtual void Update() {
-        bool ax = true;
         // Walls are resized every frame so they follow resolution changes; the x world coordinate
         // at twice the screen width is used as the width.
         this.topWall.size = new UnityEngine.Vector2(mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width * 2f, (float)0, (float)0)).x, 1f);
@@ -63,7 +62,7 @@ public class main : UnityEngine.MonoBehaviour {
         ((UnityEngine.TextMesh)(object)UnityEngine.GameObject.Find("score").GetComponent(typeof(UnityEngine.TextMesh))).text = cntScore.ToString();
         // After fPartidaActiva is set, the round starts 10 frames later, so the click that began
         // it is not taken as a launch.
-        if (fPartidaActiva == ax) {
+        if (fPartidaActiva) {
             cnt++;
             if (cnt == 10) {
                 partidaActiva = true;
@@ -71,7 +70,7 @@ public class main : UnityEngine.MonoBehaviour {
                 cnt = 0;
             }
         }
-        if (partidaActiva == ax) {
+        if (partidaActiva) {
             // Timers count frames, so spawn rates depend on frame rate. The first spawn uses the
             // field initializers, and later ones are re-rolled with an exclusive upper bound, e.g.
             // hearts every 100 to 399 frames.

@@ -12,11 +12,10 @@ public class nubes : MonoBehaviour
 	/// </summary>
 	void Update ()
 	{
-		bool activo = true;
-		if (main.partidaActiva == activo)
+		if (main.partidaActiva)
 		{
 			// volver only pauses the scrolling; the wrap checks below still run while it is false.
-			if (nubes.volver == activo)
+			if (nubes.volver)
 			{
 				Vector3 pos = base.transform.position;
 				pos.y = base.transform.position.y - 0.03f;

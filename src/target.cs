@@ -21,7 +21,6 @@ public class target : MonoBehaviour
 	public static bool ojosAbiertos;
 	void Update ()
 	{
-		bool abiertos = true;
 		// Below -40 the character goes back to y 0 and loses vertical speed; horizontal speed
 		// stays.
 		if (base.transform.localPosition.y < -40)
@@ -33,7 +32,7 @@ public class target : MonoBehaviour
 			velocity.y = 0;
 			base.rigidbody2D.velocity = velocity;
 		}
-		if (target.ojosAbiertos == abiertos)
+		if (target.ojosAbiertos)
 		{
 			// Counts down one per frame while the eyes are open, so closing time depends on frame
 			// rate.
