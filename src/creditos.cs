@@ -14,20 +14,12 @@ public class creditos : UnityEngine.MonoBehaviour {
     static creditos() {
     }
     public virtual void OnMouseDown() {
-        int b = 0;
-        UnityEngine.Vector3 c = UnityEngine.GameObject.Find("creditos").transform.position;
-        int d;
-        UnityEngine.Vector3 e;
-        float f;
-        c.x = f = b;
-        UnityEngine.Vector3 g;
-        UnityEngine.GameObject.Find("creditos").transform.position = g = c;
-        d = 100;
-        e = UnityEngine.GameObject.Find("menu").transform.position;
-        float h;
-        e.x = h = d;
-        UnityEngine.Vector3 i;
-        UnityEngine.GameObject.Find("menu").transform.position = i = e;
+        UnityEngine.Vector3 creditosPos = UnityEngine.GameObject.Find("creditos").transform.position;
+        creditosPos.x = 0;
+        UnityEngine.GameObject.Find("creditos").transform.position = creditosPos;
+        UnityEngine.Vector3 menuPos = UnityEngine.GameObject.Find("menu").transform.position;
+        menuPos.x = 100;
+        UnityEngine.GameObject.Find("menu").transform.position = menuPos;
         menu.guiOpenMenu = false;
         guiOpenCreditos = true;
     }
@@ -38,20 +30,12 @@ public class creditos : UnityEngine.MonoBehaviour {
         // of the height.
         botonStyle.fontSize = (int)(0.09f * UnityEngine.Screen.height);
         if (guiOpenCreditos && UnityEngine.GUI.Button(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width - 0.26f * UnityEngine.Screen.height / 2, 0.67f * UnityEngine.Screen.height, 0.26f * UnityEngine.Screen.height, 0.1f * UnityEngine.Screen.height), "Back", botonStyle)) {
-            int b = 0;
-            UnityEngine.Vector3 c = UnityEngine.GameObject.Find("menu").transform.position;
-            int d;
-            UnityEngine.Vector3 e;
-            float f;
-            c.x = f = b;
-            UnityEngine.Vector3 g;
-            UnityEngine.GameObject.Find("menu").transform.position = g = c;
-            d = 100;
-            e = UnityEngine.GameObject.Find("creditos").transform.position;
-            float h;
-            e.x = h = d;
-            UnityEngine.Vector3 i;
-            UnityEngine.GameObject.Find("creditos").transform.position = i = e;
+            UnityEngine.Vector3 menuPos = UnityEngine.GameObject.Find("menu").transform.position;
+            menuPos.x = 0;
+            UnityEngine.GameObject.Find("menu").transform.position = menuPos;
+            UnityEngine.Vector3 creditosPos = UnityEngine.GameObject.Find("creditos").transform.position;
+            creditosPos.x = 100;
+            UnityEngine.GameObject.Find("creditos").transform.position = creditosPos;
             guiOpenCreditos = false;
             menu.guiOpenMenu = true;
             UnityEngine.GameObject.Find("sound_boton").audio.Play();
