@@ -24,27 +24,25 @@ public class bala : UnityEngine.MonoBehaviour {
                 posA = new UnityEngine.Vector2(mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Input.mousePosition.x, (float)0, (float)0)).x, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(0, UnityEngine.Input.mousePosition.y, (float)0)).y);
                 fMousePres = true;
             }
-            UnityEngine.Vector2 b;
-            float c, d, e, f;
             if (UnityEngine.Input.GetMouseButtonUp(0)) {
                 posB = new UnityEngine.Vector2(mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Input.mousePosition.x, (float)0, (float)0)).x, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(0, UnityEngine.Input.mousePosition.y, (float)0)).y);
-                objetoBala = (UnityEngine.GameObject)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)balaToSpawn, (UnityEngine.Vector3)posB, ((UnityEngine.Component)this).transform.rotation);
-                b = new UnityEngine.Vector2(posB.x - posA.x, posB.y - posA.y);
+                objetoBala = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(balaToSpawn, posB, transform.rotation);
+                UnityEngine.Vector2 drag = new UnityEngine.Vector2(posB.x - posA.x, posB.y - posA.y);
                 // Force scales with drag length at 500 per world unit and is capped at 1500, so
                 // any drag of 3 units or more launches at full strength; e.g. a 2-unit drag gives
                 // 1000.
-                c = b.magnitude * 500;
-                if (!(c <= 1500)) c = 1500;
-                // Normalized after the magnitude is taken, so b carries only direction and c alone
-                // sets strength.
-                b.Normalize();
-                objetoBala.rigidbody2D.AddForce(b * c);
+                float force = drag.magnitude * 500;
+                if (!(force <= 1500)) force = 1500;
+                // Normalized after the magnitude is taken, so drag carries only direction and force
+                // alone sets strength.
+                drag.Normalize();
+                objetoBala.rigidbody2D.AddForce(drag * force);
                 fMousePres = false;
                 // Each shot gets a random opaque colour; alpha stays fixed at 1.
-                d = UnityEngine.Random.Range((float)0, 1f);
-                e = UnityEngine.Random.Range((float)0, 1f);
-                f = UnityEngine.Random.Range((float)0, 1f);
-                ((UnityEngine.SpriteRenderer)(object)objetoBala.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = new UnityEngine.Color(d, e, f, 1f);
+                float red = UnityEngine.Random.Range(0f, 1f);
+                float green = UnityEngine.Random.Range(0f, 1f);
+                float blue = UnityEngine.Random.Range(0f, 1f);
+                ((UnityEngine.SpriteRenderer)objetoBala.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = new UnityEngine.Color(red, green, blue, 1f);
                 UnityEngine.GameObject.Find("sound_lansar").audio.Play();
             }
         } else if (UnityEngine.Input.GetMouseButtonUp(0)) {

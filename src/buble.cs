@@ -11,32 +11,19 @@ public class buble : UnityEngine.MonoBehaviour {
     public virtual void OnCollisionEnter2D(UnityEngine.Collision2D other) {
         if (((UnityEngine.Object)other.gameObject).name == "target") {
             ((UnityEngine.Rigidbody2D)(object)UnityEngine.GameObject.Find("target").GetComponent(typeof(UnityEngine.Rigidbody2D))).gravityScale = -0.01f;
-            int b = 1;
-            UnityEngine.Vector3 c = UnityEngine.GameObject.Find("buble").transform.localScale;
-            int d;
-            UnityEngine.Vector3 e;
-            int f;
-            UnityEngine.Vector3 g;
-            float h;
+            UnityEngine.Vector3 bubleScale = UnityEngine.GameObject.Find("buble").transform.localScale;
             // Shows the shell by setting its x scale to 1; bubbleDot hides it again by setting x
             // to 0.
-            c.x = h = b;
-            UnityEngine.Vector3 i;
-            UnityEngine.GameObject.Find("buble").transform.localScale = i = c;
+            bubleScale.x = 1;
+            UnityEngine.GameObject.Find("buble").transform.localScale = bubleScale;
             UnityEngine.GameObject.Find("bocaFeliz").animation.Stop("bocaFeliz");
-            d = 0;
-            e = UnityEngine.GameObject.Find("bocaFeliz").transform.localScale;
-            float j;
-            e.y = j = d;
-            UnityEngine.Vector3 k;
-            UnityEngine.GameObject.Find("bocaFeliz").transform.localScale = k = e;
+            UnityEngine.Vector3 felizScale = UnityEngine.GameObject.Find("bocaFeliz").transform.localScale;
+            felizScale.y = 0;
+            UnityEngine.GameObject.Find("bocaFeliz").transform.localScale = felizScale;
             UnityEngine.GameObject.Find("bocaTriste").animation.Stop("bocaFeliz");
-            f = 0;
-            g = UnityEngine.GameObject.Find("bocaTriste").transform.localScale;
-            float l;
-            g.y = l = f;
-            UnityEngine.Vector3 m;
-            UnityEngine.GameObject.Find("bocaTriste").transform.localScale = m = g;
+            UnityEngine.Vector3 tristeScale = UnityEngine.GameObject.Find("bocaTriste").transform.localScale;
+            tristeScale.y = 0;
+            UnityEngine.GameObject.Find("bocaTriste").transform.localScale = tristeScale;
             UnityEngine.GameObject.Find("bocaSorpresa").animation.Play("bocaFeliz");
             UnityEngine.GameObject.Find("face").animation.Play("openEyes");
             target.ojosAbiertos = true;
