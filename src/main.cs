@@ -44,7 +44,7 @@ public class main : UnityEngine.MonoBehaviour {
     public static UnityScript.Lang.Array listaPlantas = new UnityScript.Lang.Array();
     public virtual void Start() {
         highScoreTemp = UnityEngine.PlayerPrefs.GetInt("hs");
-        ((UnityEngine.TextMesh)(object)UnityEngine.GameObject.Find("hs_span").GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Best Score:", highScoreTemp.ToString());
+        ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("hs_span").GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Best Score:", highScoreTemp.ToString());
     }
     public virtual void Update() {
         // Walls are resized every frame so they follow resolution changes; the x world coordinate
@@ -59,7 +59,7 @@ public class main : UnityEngine.MonoBehaviour {
         leftWall.center = new UnityEngine.Vector2(mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)0, (float)0)).x - 0.5f, (float)0);
         rightWall.size = new UnityEngine.Vector2(1f, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, UnityEngine.Screen.height * 2f, (float)0)).y);
         rightWall.center = new UnityEngine.Vector2(mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x + 0.5f, (float)0);
-        ((UnityEngine.TextMesh)(object)UnityEngine.GameObject.Find("score").GetComponent(typeof(UnityEngine.TextMesh))).text = cntScore.ToString();
+        ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("score").GetComponent(typeof(UnityEngine.TextMesh))).text = cntScore.ToString();
         // After fPartidaActiva is set, the round starts 10 frames later, so the click that began
         // it is not taken as a launch.
         if (fPartidaActiva) {
@@ -81,33 +81,33 @@ public class main : UnityEngine.MonoBehaviour {
                 // Hearts and bubbles appear 2 units below the bottom edge and rise; mines and
                 // seeds appear 2 units above the top edge and fall. The bottom position mirrors
                 // the top y, which assumes the camera is centred at y 0.
-                objetoCorazon = (UnityEngine.GameObject)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)corazonToSpawn, (UnityEngine.Vector3)new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x - 1), -mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)UnityEngine.Screen.height, (float)0)).y - 2), ((UnityEngine.Component)this).transform.rotation);
+                objetoCorazon = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(corazonToSpawn, new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x - 1), -mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(0, UnityEngine.Screen.height, 0)).y - 2), transform.rotation);
                 objetoCorazon.layer = UnityEngine.LayerMask.NameToLayer("powerUps");
                 cntCorazon = UnityEngine.Random.Range(100, 400);
                 // Spawned objects are added to listaObjetos and are not removed from it when
                 // destroyed.
-                listaObjetos.push((object)objetoCorazon);
+                listaObjetos.push(objetoCorazon);
             }
             cntMina--;
             if (cntMina == 0) {
-                objetoMina = (UnityEngine.GameObject)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)minaToSpawn, (UnityEngine.Vector3)new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x - 1), mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)UnityEngine.Screen.height, (float)0)).y + 2), ((UnityEngine.Component)this).transform.rotation);
+                objetoMina = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(minaToSpawn, new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x - 1), mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(0, UnityEngine.Screen.height, 0)).y + 2), transform.rotation);
                 objetoMina.layer = UnityEngine.LayerMask.NameToLayer("powerUps");
                 cntMina = UnityEngine.Random.Range(100, 600);
-                listaObjetos.push((object)objetoMina);
+                listaObjetos.push(objetoMina);
             }
             cntBuble--;
             if (cntBuble == 0) {
-                objetoBuble = (UnityEngine.GameObject)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)bubleToSpawn, (UnityEngine.Vector3)new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x - 1), -mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)UnityEngine.Screen.height, (float)0)).y - 2), ((UnityEngine.Component)this).transform.rotation);
+                objetoBuble = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(bubleToSpawn, new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x - 1), -mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(0, UnityEngine.Screen.height, 0)).y - 2), transform.rotation);
                 objetoBuble.layer = UnityEngine.LayerMask.NameToLayer("powerUps");
                 cntBuble = UnityEngine.Random.Range(100, 200);
-                listaObjetos.push((object)objetoBuble);
+                listaObjetos.push(objetoBuble);
             }
             cntSeed--;
             if (cntSeed == 0) {
-                objetoSeed = (UnityEngine.GameObject)(object)UnityEngine.Object.Instantiate((UnityEngine.Object)seedToSpawn, (UnityEngine.Vector3)new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)UnityEngine.Screen.width, (float)0, (float)0)).x - 1), mainCam.ScreenToWorldPoint(new UnityEngine.Vector3((float)0, (float)UnityEngine.Screen.height, (float)0)).y + 2), ((UnityEngine.Component)this).transform.rotation);
+                objetoSeed = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(seedToSpawn, new UnityEngine.Vector2(UnityEngine.Random.Range(-mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x + 1, mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(UnityEngine.Screen.width, 0, 0)).x - 1), mainCam.ScreenToWorldPoint(new UnityEngine.Vector3(0, UnityEngine.Screen.height, 0)).y + 2), transform.rotation);
                 objetoSeed.layer = UnityEngine.LayerMask.NameToLayer("powerUps");
                 cntSeed = UnityEngine.Random.Range(100, 700);
-                listaObjetos.push((object)objetoSeed);
+                listaObjetos.push(objetoSeed);
             }
         }
     }
