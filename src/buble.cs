@@ -12,7 +12,7 @@ public class buble : UnityEngine.MonoBehaviour {
         if (((UnityEngine.Object)other.gameObject).name == "target") {
             ((UnityEngine.Rigidbody2D)(object)UnityEngine.GameObject.Find("target").GetComponent(typeof(UnityEngine.Rigidbody2D))).gravityScale = -0.01f;
             UnityEngine.Vector3 bubleScale = UnityEngine.GameObject.Find("buble").transform.localScale;
-            // Shows the shell by setting its x scale to 1; bubbleDot hides it again by setting x
+            // Shows the shell by setting its x scale to 1; bubleDot hides it again by setting x
             // to 0.
             bubleScale.x = 1;
             UnityEngine.GameObject.Find("buble").transform.localScale = bubleScale;
